@@ -1,0 +1,16 @@
+using PrinterUtils.Commands;
+
+namespace PrinterUtilsTest
+{
+    class DummyClass : ICommand
+    {
+        #region ICommand Members
+
+        string ICommand.GetCommandString()
+        {
+            return "\nP1";
+        }
+
+        #endregion
+    }
+}

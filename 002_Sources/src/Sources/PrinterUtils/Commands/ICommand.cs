@@ -1,0 +1,10 @@
+namespace PrinterUtils.Commands
+{
+	/// <summary>
+	/// All printouts are commands.
+	/// </summary>
+	public interface ICommand
+	{
+		string GetCommandString();
+	}
+}
