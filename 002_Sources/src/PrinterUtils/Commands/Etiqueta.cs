@@ -105,7 +105,7 @@ namespace PrinterUtils.Commands
 			{
 				sb.Append(cmd.GetCommandString());
 			}
-			sb.Append("P1\n");
+			sb.AppendFormat("P{0}\n", _numberCopies);
 
 			return sb.ToString();
 		}
