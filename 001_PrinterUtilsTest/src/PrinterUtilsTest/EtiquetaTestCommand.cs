@@ -14,6 +14,7 @@ namespace PrinterUtilsTest
             ((IComplexCommand)this).AddCommand(new PrintTextCommand(80, 10, "Costa", 3));
 
             _bmp=new Bitmap(@"d:\beab.bmp");
+            ((IComplexCommand)this).AddCommand(new Print1bppImageCommand(10, 40, _bmp));
         }
 
         ~EtiquetaTestCommand()
