@@ -30,7 +30,7 @@ namespace PrinterUtils.Tests
 		[Fact]
 		public void WritingBeforePrepareThrows()
 		{
-			using (IZebraPrinter printer = new LPT1Printer(Path.GetTempFileName()))
+			using (IZebraPrinter printer = new LPT1Printer("unprepared.prn"))
 			{
 				Assert.Throws<InvalidOperationException>(() => printer.WriteCommandToPrinter(new NewLineCommand()));
 			}
