@@ -60,7 +60,7 @@ namespace PrinterUtils.Tests
 		}
 
 		[Fact]
-		public void ImageWritesGWLineWithRowPaddingSetToFF()
+		public void ImageWritesGWLineKeepingEdgePixelsWithPaddingSetToFF()
 		{
 			using (Bitmap bmp = new Bitmap(16, 2, PixelFormat.Format1bppIndexed))
 			{
@@ -71,6 +71,15 @@ namespace PrinterUtils.Tests
 
 				string raw = Encoding.GetEncoding(1252).GetString(new byte[] { 0x0F, 0xA5, 0xFF, 0xFF, 0x00, 0x3C, 0xFF, 0xFF });
 				Assert.Equal("GW3,4,4,2," + raw + "\n", Epl(new Print1bppImageCommand(3, 4, bmp)));
+			}
+			using (Bitmap bmp = new Bitmap(12, 1, PixelFormat.Format1bppIndexed))
+			{
+				BitmapData data = bmp.LockBits(new Rectangle(0, 0, 12, 1), ImageLockMode.WriteOnly, bmp.PixelFormat);
+				Marshal.Copy(new byte[] { 0x0F, 0xA5, 0x00, 0x00 }, 0, data.Scan0, 4);
+				bmp.UnlockBits(data);
+
+				string raw = Encoding.GetEncoding(1252).GetString(new byte[] { 0x0F, 0xAF, 0xFF, 0xFF });
+				Assert.Equal("GW3,4,4,1," + raw + "\n", Epl(new Print1bppImageCommand(3, 4, bmp)));
 			}
 		}
 	}

@@ -27,13 +27,15 @@ namespace PrinterUtils.Commands
 			// RESET BITS THAT ARE OUT OF RANGE
 			int bmpstride = bmpdata.Stride;
 			int bmpheight = bmpdata.Height;
-			int stride = bmpdata.Width / 8;
-			if (stride != bmpstride)
+			int stride = (bmpdata.Width + 7) / 8;
+			int mask = 0xFF >> ((bmpdata.Width + 7) % 8 + 1);
+			if (stride != bmpstride || mask != 0)
 			{
 				int diff = bmpstride - stride;
 				for (int h = 0; h < bmpheight; h++)
 				{
 					int currpos = stride + bmpstride * h;
+					buffer[currpos - 1] |= (byte)mask;
 					for (int r = 0; r < diff; r++)
 					{
 						buffer[currpos] = 0xFF;
