@@ -91,7 +91,7 @@ namespace PrinterUtils.Commands
 		{
 			StringBuilder sb = new StringBuilder();
 			
-			sb.AppendLine(string.Format("\nN"));
+			sb.AppendLine("\nN");
 			sb.AppendFormat("Q{0},{1}\n", _size.Height, _gapLength);
 			sb.AppendFormat("q{0}\n", _size.Width);
 			if (_referencePoint != Point.Empty)

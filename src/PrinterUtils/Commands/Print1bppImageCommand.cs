@@ -47,7 +47,7 @@ namespace PrinterUtils.Commands
 			// UNLOCK BITS
 			_bmp.UnlockBits(bmpdata);
 
-			return string.Format ("GW{0},{1},{2},{3},{4}\n", _pt.X, _pt.Y, bmpstride.ToString (), bmpheight.ToString (), Encoding.GetEncoding(1252).GetString(buffer));
+			return string.Format("GW{0},{1},{2},{3},{4}\n", _pt.X, _pt.Y, bmpstride, bmpheight, Encoding.GetEncoding(1252).GetString(buffer));
 		}
 
 		#endregion
